@@ -318,7 +318,8 @@ namespace Zenvotix.GUI
             Queue<string> rpnQueue = new Queue<string>();
             Stack<string> operatorStack = new Stack<string>();
 
-            IEnumerable<string> tokens = Tokenize(formula);
+            IEnumerable<string> tokens = Tokenize(formula).Select(t => t == "π" ? Constants.PI.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                : t == "e" ? Constants.E.ToString(System.Globalization.CultureInfo.InvariantCulture) : t);
 
             foreach (var token in tokens)
             {
@@ -334,7 +335,7 @@ namespace Zenvotix.GUI
                     // Pops while the stacked operator binds at least as tightly as the new one, so
                     // equal precedence groups left to right. For example, "8 - 3 - 2" becomes 8 3
                     // - 2 - and gives 3, and "2 ^ 3 ^ 2" gives 64.
-                    while (operatorStack.Count > 0 && GetPrecedence(operatorStack.Peek()) >= GetPrecedence(token))
+                    while (operatorStack.Count > 0 && operatorStack.Peek() != "(" && GetPrecedence(operatorStack.Peek()) >= GetPrecedence(token))
                     {
                         rpnQueue.Enqueue(operatorStack.Pop());
                     }
@@ -412,10 +413,8 @@ namespace Zenvotix.GUI
                         }
 
                         double operand = stack.Pop();
-                        // The operand is converted to an int before the factorial. Convert.ToInt32
-                        // rounds to the nearest value, with halves going to even, so 3.6 becomes 4
-                        // and 2.5 becomes 2.
-                        result = Convert.ToDouble(numbers.Factorial(Convert.ToInt32(operand)));
+                        // The double overload refuses fractions such as 2.5 with InvalidInput.
+                        result = (double)numbers.Factorial(operand);
                     }
                     else if (token == "sin" || token == "cos" || token == "tan" || token == "cot" || token == "sec" || token == "csc" || token == "log")
                     {
