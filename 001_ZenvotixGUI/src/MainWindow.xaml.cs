@@ -51,9 +51,9 @@ namespace Zenvotix.GUI
                     }
                     catch (Exception ex)
                     {
-                        // When the message equals "Stack empty", a general format dialog is shown
-                        // first, and the original message follows in a second dialog.
-                        if (ex.Message == "Stack empty") MessageBox.Show("Invalid input format", "Chyba", MessageBoxButton.OK, MessageBoxImage.Error);
+                        // When the message equals "Stack empty." (an empty formula), a general format
+                        // dialog is shown first, and the original message follows in a second dialog.
+                        if (ex.Message == "Stack empty.") MessageBox.Show("Invalid input format", "Chyba", MessageBoxButton.OK, MessageBoxImage.Error);
                         MessageBox.Show(ex.Message, "Chyba", MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                 }
@@ -210,7 +210,8 @@ namespace Zenvotix.GUI
                     AddToCalc(".");
                     break;
                 case Key.Escape:
-                    AddToCalc("CE");
+                    txtInput.Text = "";
+                    txtResult.Text = "";
                     break;
                 case Key.P:
                     AddToCalc(altGrPressed ? "π" : "p");
