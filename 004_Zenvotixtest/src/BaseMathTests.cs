@@ -66,6 +66,7 @@ public class BaseMathTests
         Assert.Throws<OverflowException>(() => zenvotixMath.Add(Int32.MaxValue, 1));
 
         Assert.Throws<OverflowException>(() => zenvotixMath.Add(Int32.MinValue, -1));
+        Assert.Throws<OverflowException>(() => zenvotixMath.Add(2000000000, 2000000000));
     }
 
     #endregion
@@ -194,6 +195,7 @@ public class BaseMathTests
         // int.MinValue - 1 overflows downward.
         Assert.Throws<OverflowException>(() => zenvotixMath.Subtract(int.MaxValue, -1));
         Assert.Throws<OverflowException>(() => zenvotixMath.Subtract(int.MinValue, 1));
+        Assert.Throws<OverflowException>(() => zenvotixMath.Subtract(-2000000000, 2000000000));
     }
     #endregion
     #region Doubles
@@ -335,6 +337,7 @@ public class BaseMathTests
         Assert.Throws<OverflowException>(() => zenvotixMath.Multiply(int.MinValue, 2));
         Assert.Throws<OverflowException>(() => zenvotixMath.Multiply(int.MaxValue, -2));
         Assert.Throws<OverflowException>(() => zenvotixMath.Multiply(int.MinValue, -2));
+        Assert.Throws<OverflowException>(() => zenvotixMath.Multiply(50000, 50000));
     }
     #endregion
     #region Doubles

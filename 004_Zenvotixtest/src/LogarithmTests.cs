@@ -23,6 +23,7 @@ namespace Zenvotix.test
             double result = logarithm.Mlogarithm(baseValue, value);
 
             Assert.Equal(expected, result);
+            Assert.Equal(3, logarithm.Mlogarithm(10, 1000));
         }
 
         [Fact]

@@ -18,9 +18,9 @@ namespace Zenvotix.lib.Maths
         #endregion
         #region Функторы
         /// <summary>
-        /// Operands equal to Int32.MaxValue or Int32.MinValue are rejected up front, but the sum
-        /// itself is unchecked, so 2000000000 + 2000000000 wraps to a negative value instead of
-        /// throwing.
+        /// Operands equal to Int32.MaxValue or Int32.MinValue are rejected up front, and the sum
+        /// itself is checked, so 2000000000 + 2000000000 throws OverflowException instead of
+        /// wrapping.
         /// </summary>
         public int Add(int x, int y)
         {
@@ -30,7 +30,7 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                return (x + y);
+                return (checked(x + y));
             }
         }
         public double Add(int x, double y)
@@ -76,7 +76,7 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                return (x - y);
+                return (checked(x - y));
             }
         }
         public double Subtract(int x, double y)
@@ -113,8 +113,8 @@ namespace Zenvotix.lib.Maths
             }
         }
         /// <summary>
-        /// As with Add, only the extreme operands are rejected; 50000 * 50000 overflows int and
-        /// wraps silently.
+        /// As with Add, the product is checked; 50000 * 50000 overflows int and throws
+        /// OverflowException.
         /// </summary>
         public int Multiply(int x, int y)
         {
@@ -124,7 +124,7 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                return (x * y);
+                return (checked(x * y));
             }
         }
         public double Multiply(int x, double y)

@@ -14,7 +14,7 @@ namespace Zenvotix.lib.Maths
         #endregion
         #region Функторы
         /// <summary>
-        /// This int overload returns the a-th root of x rounded to an int, not the logarithm:
+        /// This int overload returns the logarithm of x to base a rounded to an int:
         /// Mlogarithm(2, 9) gives 3.
         /// </summary>
         public int Mlogarithm(int a, int x)
@@ -25,7 +25,7 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                return (Convert.ToInt32(Math.Pow(x, (1 / Convert.ToDouble(a)))));
+                return (Convert.ToInt32(Math.Log(x, a)));
             }
         }
 
