@@ -1,3 +1,4 @@
+using System.Globalization;
 using Zenvotix.lib.Maths;
 
 
@@ -24,19 +25,19 @@ public class Program
 		for (int i = 0; i < input.Length; i++)
 		{
 			var c = input[i];
-			// Whitespace ends the current number, which is parsed and then cleared for the next
-			// one.
+			// Whitespace ends the current number, if any, which is parsed and then cleared for the
+			// next one.
 			if (char.IsWhiteSpace(c)) {
-				integers.Add(double.Parse(num));
+				if (num.Length > 0) integers.Add(double.Parse(num, CultureInfo.InvariantCulture));
 				num = string.Empty;
 				continue;
 			}
 			if (c != '.' && c != ',' && !char.IsDigit(c))
 				throw new ArgumentException($"Neplatný znak '{c}' v čísle.");
-			num = num + c;
+			num = num + (c == ',' ? '.' : c);
 		}
 		// The last number has no whitespace after it, so it is added here once the loop ends.
-		integers.Add(double.Parse(num));
+		if (num.Length > 0) integers.Add(double.Parse(num, CultureInfo.InvariantCulture));
 
 		return integers;
 	}
