@@ -83,6 +83,7 @@ public class TrigoniometryTests
         // Tangent is undefined where cosine is zero. The library must throw InvalidInput here,
         // even though cos(π/2) in doubles is about 6e-17 and not exactly zero.
         Assert.Throws<InvalidInput>(() => _trigonometry.Tg(90, false, true));
+        Assert.Throws<InvalidInput>(() => _trigonometry.Tg(-90, false, true));
         double negRoot3Over3 = Math.Round(-Math.Sqrt(3) / 3, 10);
         // 150 degrees lies in the second quadrant, so the expected sign is negative: -√3/3 ≈
         // -0.5773502692.
@@ -119,6 +120,7 @@ public class TrigoniometryTests
         double negRoot3 = Math.Round(-Math.Sqrt(3), 10);
         Assert.Equal(negRoot3, _trigonometry.Cotg(150, false, true));
         Assert.Throws<InvalidInput>(() => _trigonometry.Cotg(180, false, true));
+        Assert.Throws<InvalidInput>(() => _trigonometry.Cotg(-180, false, true));
     }
 
     [Fact]
@@ -145,6 +147,7 @@ public class TrigoniometryTests
         Assert.Throws<InvalidInput>(() => _trigonometry.Sec(90, false, true));
         Assert.Equal(-1.0, _trigonometry.Sec(180, false, true));
         Assert.Throws<InvalidInput>(() => _trigonometry.Sec(270, false, true));
+        Assert.Throws<InvalidInput>(() => _trigonometry.Sec(-90, false, true));
         Assert.Equal(1.0, _trigonometry.Sec(360, false, true));
     }
 
@@ -169,6 +172,7 @@ public class TrigoniometryTests
         Assert.Equal(2.0, _trigonometry.Cosec(30, false, true));
         Assert.Equal(1.0, _trigonometry.Cosec(90, false, true));
         Assert.Throws<InvalidInput>(() => _trigonometry.Cosec(180, false, true));
+        Assert.Throws<InvalidInput>(() => _trigonometry.Cosec(-180, false, true));
         Assert.Equal(-1.0, _trigonometry.Cosec(270, false, true));
         Assert.Throws<InvalidInput>(() => _trigonometry.Cosec(360, false, true));
     }

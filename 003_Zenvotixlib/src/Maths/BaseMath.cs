@@ -168,7 +168,7 @@ namespace Zenvotix.lib.Maths
         {
             if (y == 0)
             {
-                throw new DivideByZeroException("This function was not implemented yet");
+                throw new DivideByZeroException("Division by zero");
             }
             if (x >= Double.MaxValue || y >= Double.MaxValue || x <= Double.MinValue || y <= Double.MinValue)
             {
@@ -183,7 +183,7 @@ namespace Zenvotix.lib.Maths
         {
             if (y == 0.0)
             {
-                throw new DivideByZeroException("This function was not implemented yet");
+                throw new DivideByZeroException("Division by zero");
             }
             if (x >= Double.MaxValue || y >= Double.MaxValue || x <= Double.MinValue || y <= Double.MinValue)
             {
@@ -198,7 +198,7 @@ namespace Zenvotix.lib.Maths
         {
             if (y == 0)
             {
-                throw new DivideByZeroException("This function was not implemented yet");
+                throw new DivideByZeroException("Division by zero");
             }
             if (x >= Double.MaxValue || y >= Double.MaxValue || x <= Double.MinValue || y <= Double.MinValue)
             {
@@ -213,7 +213,7 @@ namespace Zenvotix.lib.Maths
         {
             if (y == 0.0)
             {
-                throw new DivideByZeroException("This function was not implemented yet");
+                throw new DivideByZeroException("Division by zero");
             }
             if (x >= Double.MaxValue || y >= Double.MaxValue || x <= Double.MinValue || y <= Double.MinValue)
             {

@@ -36,9 +36,9 @@ namespace Zenvotix.lib.Maths
         public double Mroot(int x, double y)
         {
             double result = 0;
-            // For a fractional degree such as 2.5, y % 2 is nonzero, so a negative x takes the
-            // negated-magnitude branch.
-            if (y == 0.0 || (x < 0 && y % 2 == 0.0))
+            // A fractional degree such as 2.5 has no real root of a negative x, so it is rejected
+            // like an even one.
+            if (y == 0.0 || (x < 0 && (y % 2 == 0.0 || !Double.IsInteger(y))))
             {
                 throw new InvalidInput();
             }
@@ -74,7 +74,7 @@ namespace Zenvotix.lib.Maths
         public double Mroot(double x, double y)
         {
             double result = 0;
-            if (y == 0 || (x < 0 && y % 2 == 0))
+            if (y == 0 || (x < 0 && (y % 2 == 0 || !Double.IsInteger(y))))
             {
                 throw new InvalidInput();
             }

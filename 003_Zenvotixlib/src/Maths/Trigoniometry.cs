@@ -107,9 +107,9 @@ namespace Zenvotix.lib.Maths
         public double Tg(int x, bool arc, bool IsDegree)
         {
             double result = 0;
-            // Rejects poles only where the input equals 90 + 180i exactly, for i from 0 to 49;
-            // negative poles such as -90 and poles past 8910 degrees are not rejected.
-            for (int i = 0; i < 50; i++)
+            // Rejects poles only where the input equals 90 + 180i exactly, for i from -50 to 49;
+            // poles past 8910 degrees either way are not rejected.
+            for (int i = -50; i < 50; i++)
             {
                 if (x == 90 + (i * 180) && IsDegree == true && arc == false)
                 {
@@ -144,7 +144,7 @@ namespace Zenvotix.lib.Maths
         public double Tg(double x, bool arc, bool IsDegree)
         {
             double result = 0;
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 if (x == 90 + (i * 180) && IsDegree == true && arc == false)
                 {
@@ -179,9 +179,9 @@ namespace Zenvotix.lib.Maths
             double result = 0;
             double emp = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
-                // Rejects multiples of 180 degrees or of pi from 0 up to 49 times, where the sine
+                // Rejects multiples of 180 degrees or of pi from -50 up to 49 times, where the sine
                 // in the denominator is zero.
                 if ((x == (i * 180)) && IsDegree == true && arc == false)
                 {
@@ -233,7 +233,7 @@ namespace Zenvotix.lib.Maths
             double result = 0;
             double emp = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 if ((x == (i * 180)) && IsDegree == true && arc == false)
                 {
@@ -283,7 +283,7 @@ namespace Zenvotix.lib.Maths
         {
             double result = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 // The odd multiples of 90 degrees (90, 270 and so on) are the zeros of cosine;
                 // even multiples are left to go through.
@@ -321,7 +321,7 @@ namespace Zenvotix.lib.Maths
         {
             double result = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 if ((x == (i * 90)) && IsDegree == true && arc == false && i % 2 != 0)
                 {
@@ -359,7 +359,7 @@ namespace Zenvotix.lib.Maths
         {
             double result = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 // Uses the same pole set as Cotg, since sine is zero at the same points.
                 if ((x == (i * 180)) && IsDegree == true && arc == false)
@@ -394,7 +394,7 @@ namespace Zenvotix.lib.Maths
         {
             double result = 0;
 
-            for (int i = 0; i < 50; i++)
+            for (int i = -50; i < 50; i++)
             {
                 if ((x == (i * 180)) && IsDegree == true && arc == false)
                 {

@@ -61,11 +61,7 @@ namespace Zenvotix.lib.Maths
     public class DivideByZeroException : Exception
     {
         public DivideByZeroException() { }
-        /// <summary>
-        /// The message argument is ignored, so every instance built this way carries the same fixed
-        /// text whatever the caller passes.
-        /// </summary>
-        public DivideByZeroException(string message) : base("The method or operation is not implemented yet")
+        public DivideByZeroException(string message) : base(message)
         {
         }
     }
