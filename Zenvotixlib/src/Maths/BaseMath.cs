@@ -229,7 +229,7 @@ namespace Zenvotix.lib.Maths
         /// </summary>
         public UInt128 Factorial(int x)
         {
-            UInt128 result = (UInt128)1;
+            UInt128 result = 1;
             if (x >= 35)
             {
                 throw new OverflowException();
@@ -242,7 +242,7 @@ namespace Zenvotix.lib.Maths
             {
                 // The bound is x + 1 because the loop runs i from 1 to x inclusive; for x = 5 it
                 // multiplies 1 through 5 to give 120.
-                for (UInt128 i = (UInt128)1; i < (UInt128)(Convert.ToUInt64(x) + 1); i++)
+                for (UInt128 i = 1; i < Convert.ToUInt64(x) + 1; i++)
                 {
                     result *= i;
                 }
@@ -251,7 +251,7 @@ namespace Zenvotix.lib.Maths
         }
         public UInt128 Factorial(double x)
         {
-            UInt128 result = (UInt128)1;
+            UInt128 result = 1;
             // Range checks come before the integer check, so 40.5 raises OverflowException rather
             // than InvalidInput.
             if (x >= 35)
@@ -268,7 +268,7 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                for (UInt128 i = (UInt128)1; i < (UInt128)(Convert.ToUInt64(x) + 1); i++)
+                for (UInt128 i = 1; i < Convert.ToUInt64(x) + 1; i++)
                 {
                     result *= i;
                 }
@@ -287,8 +287,8 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                int temp = x / y;
-                return (x - (temp * y));
+                int quotient = x / y;
+                return (x - (quotient * y));
             }
         }
         public int Modulo(double x, int y)
@@ -305,8 +305,8 @@ namespace Zenvotix.lib.Maths
             {
                 // Convert.ToInt32 throws System.OverflowException for integral doubles outside the
                 // int range, so large operands never reach the arithmetic.
-                int temp = Convert.ToInt32(x) / y;
-                return (Convert.ToInt32(x) - (temp * y));
+                int quotient = Convert.ToInt32(x) / y;
+                return (Convert.ToInt32(x) - (quotient * y));
             }
         }
         public int Modulo(int x, double y)
@@ -321,8 +321,8 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                int temp = x / Convert.ToInt32(y);
-                return (x - (temp * Convert.ToInt32(y)));
+                int quotient = x / Convert.ToInt32(y);
+                return (x - (quotient * Convert.ToInt32(y)));
             }
         }
         public int Modulo(double x, double y)
@@ -337,8 +337,8 @@ namespace Zenvotix.lib.Maths
             }
             else
             {
-                int temp = Convert.ToInt32(x) / Convert.ToInt32(y);
-                return (Convert.ToInt32(x) - (temp * Convert.ToInt32(y)));
+                int quotient = Convert.ToInt32(x) / Convert.ToInt32(y);
+                return (Convert.ToInt32(x) - (quotient * Convert.ToInt32(y)));
             }
         }
         #endregion

@@ -177,7 +177,7 @@ namespace Zenvotix.lib.Maths
         public double Cotg(int x, bool arc, bool IsDegree)
         {
             double result = 0;
-            double emp = 0;
+            double radians = 0;
 
             for (int i = -50; i < 50; i++)
             {
@@ -194,8 +194,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                emp = (x * Math.PI) / 180;
-                result = (Math.Cos(emp) / Math.Sin(emp));
+                radians = (x * Math.PI) / 180;
+                result = (Math.Cos(radians) / Math.Sin(radians));
             }
             if (IsDegree == false && arc == false)
             {
@@ -207,13 +207,13 @@ namespace Zenvotix.lib.Maths
                 // true, false) gives -pi/4, and the result keeps the sign of x.
                 if (x < 0)
                 {
-                    emp = (-(Math.PI) / 2) - (Math.Atan(x));
+                    radians = (-(Math.PI) / 2) - (Math.Atan(x));
                 }
                 else
                 {
-                    emp = (Math.PI) / 2 - Math.Atan(x);
+                    radians = (Math.PI) / 2 - Math.Atan(x);
                 }
-                result = emp * 180 / Math.PI;
+                result = radians * 180 / Math.PI;
             }
             if (IsDegree == false && arc == true)
             {
@@ -231,7 +231,7 @@ namespace Zenvotix.lib.Maths
         public double Cotg(double x, bool arc, bool IsDegree)
         {
             double result = 0;
-            double emp = 0;
+            double radians = 0;
 
             for (int i = -50; i < 50; i++)
             {
@@ -246,8 +246,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                emp = (x * Math.PI) / 180;
-                result = (Math.Cos(emp) / Math.Sin(emp));
+                radians = (x * Math.PI) / 180;
+                result = (Math.Cos(radians) / Math.Sin(radians));
             }
             if (IsDegree == false && arc == false)
             {
@@ -257,13 +257,13 @@ namespace Zenvotix.lib.Maths
             {
                 if (x < 0)
                 {
-                    emp = (-(Math.PI) / 2) - (Math.Atan(x));
+                    radians = (-(Math.PI) / 2) - (Math.Atan(x));
                 }
                 else
                 {
-                    emp = (Math.PI) / 2 - Math.Atan(x);
+                    radians = (Math.PI) / 2 - Math.Atan(x);
                 }
-                result = emp * 180 / Math.PI;
+                result = radians * 180 / Math.PI;
             }
             if (IsDegree == false && arc == true)
             {
@@ -298,8 +298,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                double emp = (x * Math.PI) / 180;
-                result = 1 / Math.Cos(emp);
+                double radians = (x * Math.PI) / 180;
+                result = 1 / Math.Cos(radians);
             }
             if (IsDegree == false && arc == false)
             {
@@ -334,8 +334,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                double emp = (x * Math.PI) / 180;
-                result = 1 / Math.Cos(emp);
+                double radians = (x * Math.PI) / 180;
+                result = 1 / Math.Cos(radians);
             }
             if (IsDegree == false && arc == false)
             {
@@ -373,8 +373,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                double emp = (x * Math.PI) / 180;
-                result = 1 / Math.Sin(emp);
+                double radians = (x * Math.PI) / 180;
+                result = 1 / Math.Sin(radians);
             }
             if (IsDegree == false && arc == false)
             {
@@ -407,8 +407,8 @@ namespace Zenvotix.lib.Maths
             }
             if (IsDegree == true && arc == false)
             {
-                double emp = (x * Math.PI) / 180;
-                result = 1 / Math.Sin(emp);
+                double radians = (x * Math.PI) / 180;
+                result = 1 / Math.Sin(radians);
             }
             if (IsDegree == false && arc == false)
             {
