@@ -6,7 +6,7 @@ namespace Zenvotix.lib.Interfaces
     public interface ITransform
     {
         /// <summary>
-        /// No implementation is shown.
+        /// Nothing in the library implements it.
         /// </summary>
         int IsInt(double value);
         double ToDouble(string value);

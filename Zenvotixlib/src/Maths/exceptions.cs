@@ -3,7 +3,7 @@ using System;
 namespace Zenvotix.lib.Maths
 {
     /// <summary>
-    /// Thrown by none of the shown methods; it is internal, so callers outside this assembly cannot
+    /// Thrown by no library method; it is internal, so callers outside this assembly cannot
     /// catch it by type.
     /// </summary>
     [Serializable]
@@ -16,7 +16,7 @@ namespace Zenvotix.lib.Maths
             System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
     /// <summary>
-    /// Thrown by none of the shown methods; Logarithm reports bad bases and arguments with
+    /// Thrown by no library method; Logarithm reports bad bases and arguments with
     /// InvalidInput instead.
     /// </summary>
     [Serializable]
@@ -29,7 +29,7 @@ namespace Zenvotix.lib.Maths
             System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
     /// <summary>
-    /// Thrown by none of the shown methods; size limits are reported with System.OverflowException.
+    /// Thrown by no library method; size limits are reported with System.OverflowException.
     /// </summary>
     [Serializable]
     public class NumberIsTooBig : Exception
