@@ -19,7 +19,7 @@ public class Program
 
 	static List<double> GetNumbers(string input) 
 	{
-		List<double> integers = [];
+		List<double> numbers = [];
 		var num = string.Empty;
 
 		for (int i = 0; i < input.Length; i++)
@@ -28,7 +28,7 @@ public class Program
 			// Whitespace ends the current number, if any, which is parsed and then cleared for the
 			// next one.
 			if (char.IsWhiteSpace(c)) {
-				if (num.Length > 0) integers.Add(double.Parse(num, CultureInfo.InvariantCulture));
+				if (num.Length > 0) numbers.Add(double.Parse(num, CultureInfo.InvariantCulture));
 				num = string.Empty;
 				continue;
 			}
@@ -37,23 +37,23 @@ public class Program
 			num = num + (c == ',' ? '.' : c);
 		}
 		// The last number has no whitespace after it, so it is added here once the loop ends.
-		if (num.Length > 0) integers.Add(double.Parse(num, CultureInfo.InvariantCulture));
+		if (num.Length > 0) numbers.Add(double.Parse(num, CultureInfo.InvariantCulture));
 
-		return integers;
+		return numbers;
 	}
 
 	static double Mean(double[] values) 
 	{
-		var sp = new BaseMath();
+		var bMath = new BaseMath();
 
 		if (values.Length == 0)
 			throw new ArgumentException("Pole hodnot nesmí být prázdné.");
 
 		double sum = 0;
 		foreach (var x in values) 
-			sum = sp.Add(sum, x);
+			sum = bMath.Add(sum, x);
 		
-		return sp.Divide(sum, values.Length);
+		return bMath.Divide(sum, values.Length);
 	}
 
 	static double SampleStandardDeviation(double[] values) 
@@ -75,7 +75,6 @@ public class Program
 		// / 1 = 2.
 		var variance = bMath.Divide(bMath.Subtract(sumOfSquares, bMath.Multiply(n, bMath.Multiply(mean, mean))), bMath.Subtract(n, 1));
 		
-		var res = rootMath.Mroot(variance, 2);
-		return res;
+		return rootMath.Mroot(variance, 2);
 	}
 }
