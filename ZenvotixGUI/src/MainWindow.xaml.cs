@@ -60,9 +60,9 @@ namespace Zenvotix.GUI
                 else if (clickedButton != null) AddToCalc(clickedButton);
             }
         }
-        private void AddToCalc(string number)
+        private void AddToCalc(string entry)
         {
-            if(number == "back")
+            if(entry == "back")
             {
                 if (txtInput.Text.Length > 0) txtInput.Text = txtInput.Text.Substring(0, txtInput.Text.Length - 1);
                 return;
@@ -70,19 +70,19 @@ namespace Zenvotix.GUI
             // A lone "0" is the initial display, and it is replaced by the first entry rather than
             // prefixed.
             if (txtInput.Text == "0") txtInput.Text = "";
-            if (number == "x!")
+            if (entry == "x!")
             {
                 // Button captions are mapped to the single symbols that Tokenize and Operators
                 // recognise.
                 txtInput.Text += "!";
                 return;
             }
-            else if (number == "√x")
+            else if (entry == "√x")
             {
                 txtInput.Text += "√";
                 return;
             }
-            else if (number == "x^n")
+            else if (entry == "x^n")
             {
                 txtInput.Text += "^";
                 return;
@@ -95,7 +95,7 @@ namespace Zenvotix.GUI
                     // separates it from the new entry, so "5+" followed by "3" gives "5+ 3".
                     if (Parser.Operators(txtInput.Text.ToLower().Last().ToString()))txtInput.Text += " "; 
                 }
-                txtInput.Text += number;
+                txtInput.Text += entry;
             }
         }
         private void Window_KeyDown(object sender, KeyEventArgs e)
@@ -217,7 +217,7 @@ namespace Zenvotix.GUI
                     AddToCalc(altGrPressed ? "π" : "p");
                     break;
                 case Key.E:
-                    AddToCalc(altGrPressed ? "e": "e");
+                    AddToCalc("e");
                     break;
                 case Key.F:
                     AddToCalc("x!");
@@ -236,13 +236,13 @@ namespace Zenvotix.GUI
 
         private void RegisterBtn(object sender, RoutedEventArgs e)
         {
-            string baseUrl = "https://docs.example/static/downloads/documentation.pdf";
+            string url = "https://docs.example/static/downloads/documentation.pdf";
             // "cmd /c start" hands the address to the system's default handler, and CreateNoWindow
             // keeps the console hidden.
             var psi = new System.Diagnostics.ProcessStartInfo
             {
                 FileName = "cmd",
-                Arguments = "/c start " + baseUrl,
+                Arguments = "/c start " + url,
                 CreateNoWindow = true
             };
             System.Diagnostics.Process.Start(psi);
@@ -295,14 +295,7 @@ namespace Zenvotix.GUI
                         yield return token.ToString();
                         token.Clear();
                     }
-                    if (Operators(c.ToString()))
-                    {
-                        yield return c.ToString();
-                    }
-                    else
-                    {  
-                        yield return c.ToString();
-                    }
+                    yield return c.ToString();
                 }
             }
             if (token.Length > 0)
@@ -390,7 +383,7 @@ namespace Zenvotix.GUI
             Stack<double> stack = new Stack<double>();
             IBaseMaths numbers = new BaseMath();
             ITrigoniometry trig = new Trigoniometry();
-            ILogarithm naturalLog = new Logarithm();
+            ILogarithm logarithm = new Logarithm();
             IRoot root = new Root();
             while (rpnQueue.Count > 0)
             {
@@ -448,7 +441,7 @@ namespace Zenvotix.GUI
                                 break;
                             case "log":
                                 // The base, 10, is passed first and the operand second.
-                                result = naturalLog.Mlogarithm(10,operand);
+                                result = logarithm.Mlogarithm(10,operand);
                                 break;
                         }
                     }
