@@ -381,7 +381,7 @@ namespace Zenvotix.GUI
         private static double EvaluateRPN(Queue<string> rpnQueue)
         {
             Stack<double> stack = new Stack<double>();
-            IBaseMaths numbers = new BaseMath();
+            IBaseMaths baseMath = new BaseMath();
             ITrigoniometry trig = new Trigoniometry();
             ILogarithm logarithm = new Logarithm();
             IRoot root = new Root();
@@ -408,7 +408,7 @@ namespace Zenvotix.GUI
 
                         double operand = stack.Pop();
                         // The double overload refuses fractions such as 2.5 with InvalidInput.
-                        result = (double)numbers.Factorial(operand);
+                        result = (double)baseMath.Factorial(operand);
                     }
                     else if (token == "sin" || token == "cos" || token == "tan" || token == "cot" || token == "sec" || token == "csc" || token == "log")
                     {
@@ -460,16 +460,16 @@ namespace Zenvotix.GUI
                         switch (token)
                         {
                             case "+":
-                                result = numbers.Add(a, b);
+                                result = baseMath.Add(a, b);
                                 break;
                             case "-":
-                                result = numbers.Subtract(a, b);
+                                result = baseMath.Subtract(a, b);
                                 break;
                             case "*" or "×":
-                                result = numbers.Multiply(a, b);
+                                result = baseMath.Multiply(a, b);
                                 break;
                             case "/" or "÷":
-                                result = numbers.Divide(a,b);
+                                result = baseMath.Divide(a,b);
                                 break;
                             case "^":
                                 result = Math.Pow(a, b);
